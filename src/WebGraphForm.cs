@@ -1444,6 +1444,7 @@ st.Close();
 			try
 			{
 				//Searchboardformの中のlistboxにハンドルしているので別のフォームが開く
+				f2Instance = SearchBoardForm.Instance;
 				SearchBoardForm.Instance.Show();
 			}
 			catch (NullReferenceException)

@@ -42,7 +42,7 @@ namespace WebGraph.Tests
 			Ui.Run(form =>
 			{
 				SearchBoardForm board = OpenBoard(form, "トヨタ");
-				Assert.Equal(1, board.listBox1.Items.Count);
+				Assert.Single(board.listBox1.Items);
 				Assert.Equal(new[] { "選択されていません" }, Ui.Messages(Ui.Get<Button>(form, "button1").PerformClick));
 				board.Close();
 			});

@@ -1292,24 +1292,24 @@ st.Close();
 			double[] dMaxPrice = new double[500];
 			for (int i = 0; i <= k; i++)
 			{
-				dMaxPrice[i] = this.price[i ,1];
+				dMaxPrice[i] = this.price[i ,1] * (splitFlag ? price[i,5] / price[i,3] : 1);
 			}
 			
 			// Chart points run oldest to newest while price rows run newest to oldest, so point p
 			// shows row k-p. Example: k = 49 with the highest high in row 10 puts the label on
 			// point 39.
 			int maxPoint = k - this.searchMax(dMaxPrice, 0, k);
-			this.chart1.Series["Series1"].Points[maxPoint].Label = this.price[k-maxPoint,1].ToString("##.##");
+			this.chart1.Series["Series1"].Points[maxPoint].Label = dMaxPrice[k-maxPoint].ToString("##.##");
 			this.chart1.Series["Series1"].Points[maxPoint].LabelForeColor = Color.Red;
 			
 			double[] dMinPrice = new double[500];
 			for (int i = 0; i <= k; i++)
 			{
-				dMinPrice[i] = this.price[i, 2];
+				dMinPrice[i] = this.price[i, 2] * (splitFlag ? price[i,5] / price[i,3] : 1);
 			}
 			
 			int minPoint = k - this.searchMin(dMinPrice, 0, k);
-			this.chart1.Series["Series1"].Points[minPoint].Label = this.price[k-minPoint,2].ToString("##.##");
+			this.chart1.Series["Series1"].Points[minPoint].Label = dMinPrice[k-minPoint].ToString("##.##");
 			this.chart1.Series["Series1"].Points[minPoint].LabelForeColor = Color.HotPink;
 			
 		}

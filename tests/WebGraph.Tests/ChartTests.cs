@@ -94,6 +94,8 @@ namespace WebGraph.Tests
 				Assert.Equal(old.Close * old.RePrice / old.Close, Series(form, 1).Points[49 - 40].YValues[3], 6);
 				Assert.Equal(rows[0].Close, Series(form, 1).Points[49].YValues[3]);
 				Assert.Equal(rows.Skip(38).Take(5).Average(row => row.RePrice), Series(form, 2).Points[49 - 38].YValues[0], 6);
+				string high = rows.Take(50).Max(row => row.High * (row.RePrice / row.Close)).ToString("##.##");
+				Assert.Contains(Series(form, 1).Points, point => point.Label == high);
 			});
 		}
 

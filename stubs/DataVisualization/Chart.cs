@@ -61,7 +61,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
 	public class DataPoint
 	{
-		public object XValue { get; internal set; }
 		public double[] YValues { get; internal set; }
 		public string Label { get; set; }
 		public Color LabelForeColor { get; set; } = Color.Black;
@@ -73,7 +72,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
 		public int AddXY(object xValue, params object[] yValue)
 		{
-			Add(new DataPoint { XValue = xValue, YValues = yValue.Select(Convert.ToDouble).ToArray() });
+			// All series use indexed X values, so a point's place is its index and xValue is not kept.
+			Add(new DataPoint { YValues = yValue.Select(Convert.ToDouble).ToArray() });
 			return Count - 1;
 		}
 
@@ -99,11 +99,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
 	{
 		public CursorEventArgs(ChartArea chartArea, Axis axis, double newPosition)
 		{
-			ChartArea = chartArea;
 			Axis = axis;
 			NewPosition = newPosition;
 		}
-		public ChartArea ChartArea { get; private set; }
 		public Axis Axis { get; private set; }
 		public double NewPosition { get; set; }
 	}
@@ -111,38 +109,36 @@ namespace System.Windows.Forms.DataVisualization.Charting
 	public class PrintingManager
 	{
 		readonly Chart chart;
+		readonly PrintDocument document = new PrintDocument();
 
 		internal PrintingManager(Chart chart)
 		{
 			this.chart = chart;
-			PrintDocument = new PrintDocument();
-			PrintDocument.PrintPage += (sender, e) => chart.PaintChart(e.Graphics, e.MarginBounds);
+			document.PrintPage += (sender, e) => chart.PaintChart(e.Graphics, e.MarginBounds);
 		}
-
-		public PrintDocument PrintDocument { get; set; }
 
 		public void Print(bool showPrintDialog)
 		{
 			if (showPrintDialog)
 			{
-				using (PrintDialog dialog = new PrintDialog { Document = PrintDocument })
+				using (PrintDialog dialog = new PrintDialog { Document = document })
 				{
 					if (dialog.ShowDialog(chart) != DialogResult.OK)
 						return;
 				}
 			}
-			PrintDocument.Print();
+			document.Print();
 		}
 
 		public void PrintPreview()
 		{
-			using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = PrintDocument })
+			using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = document })
 				dialog.ShowDialog(chart);
 		}
 
 		public void PageSetup()
 		{
-			using (PageSetupDialog dialog = new PageSetupDialog { Document = PrintDocument })
+			using (PageSetupDialog dialog = new PageSetupDialog { Document = document })
 				dialog.ShowDialog(chart);
 		}
 	}

@@ -2,7 +2,7 @@
 // throws NotImplementedException. It holds only the members WebGraphForm uses and does the plain
 // work: it paints the series (candlesticks and lines, spaced by point index) with their labels and
 // legend, sets the X cursor on a left click and raises the cursor events, saves the picture with
-// System.Drawing and prints it through a PrintDocument.
+// System.Drawing and prints the same picture through a PrintDocument.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -114,7 +114,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
 		internal PrintingManager(Chart chart)
 		{
 			this.chart = chart;
-			document.PrintPage += (sender, e) => chart.PaintChart(e.Graphics, e.MarginBounds);
+			document.PrintPage += (sender, e) =>
+			{
+				using (Bitmap picture = chart.Picture())
+				{
+					Rectangle page = e.MarginBounds;
+					float scale = Math.Min(page.Width / (float)picture.Width, page.Height / (float)picture.Height);
+					e.Graphics.DrawImage(picture, page.X, page.Y, picture.Width * scale, picture.Height * scale);
+				}
+			};
 		}
 
 		public void Print(bool showPrintDialog)
@@ -295,18 +303,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
 				CursorPositionChanged(this, new CursorEventArgs(area, area.AxisX, area.CursorX.Position));
 		}
 
+		/// <summary>The chart as the screen shows it, for saving and printing.</summary>
+		internal Bitmap Picture()
+		{
+			Bitmap bitmap = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
+			using (Graphics g = Graphics.FromImage(bitmap))
+			{
+				g.Clear(BackColor);
+				PaintChart(g, new Rectangle(Point.Empty, bitmap.Size));
+			}
+			return bitmap;
+		}
+
 		public void SaveImage(string imageFileName, ChartImageFormat format)
 		{
 			ImageFormat[] formats = { ImageFormat.Jpeg, ImageFormat.Png, ImageFormat.Bmp, ImageFormat.Tiff, ImageFormat.Gif, ImageFormat.Emf };
-			using (Bitmap bitmap = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
-			{
-				using (Graphics g = Graphics.FromImage(bitmap))
-				{
-					g.Clear(BackColor);
-					PaintChart(g, new Rectangle(Point.Empty, bitmap.Size));
-				}
+			using (Bitmap bitmap = Picture())
 				bitmap.Save(imageFileName, formats[(int)format]);
-			}
 		}
 	}
 }

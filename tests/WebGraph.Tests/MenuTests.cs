@@ -34,9 +34,9 @@ namespace WebGraph.Tests
 		[Fact]
 		public void ListEditorSavesOrCancels()
 		{
-			string saved = File.ReadAllText(Path.Combine(Path.GetDirectoryName(new Uri(typeof(WebGraphForm).Assembly.CodeBase).LocalPath), "MyList1.csv"));
 			Ui.Run(form =>
 			{
+				string saved = File.ReadAllText("MyList1.csv");
 				try
 				{
 					Action<string, string> edit = (text, button) => Ui.Answer(editor =>

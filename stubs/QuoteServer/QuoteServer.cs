@@ -30,7 +30,7 @@ namespace QuoteServer
 			{ "^FCHI", 5000 }, { "^HSI", 25000 }, { "^N225", 15000 }, { "000001.SS", 3000 },
 		};
 		/// <summary>The stock that had a 1-for-2 split twenty business days before today.</summary>
-		public const string SplitSymbol = "6508.t";
+		const string SplitSymbol = "6508.t";
 		static readonly DateTime origin = new DateTime(2020, 1, 6);
 		static readonly Encoding eucJp = Encoding.GetEncoding("euc-jp");
 
@@ -152,19 +152,19 @@ namespace QuoteServer
 			}
 		}
 
-		public static DateTime SplitDate()
+		static DateTime SplitDate()
 		{
 			return BusinessDays(DateTime.Today.AddDays(-40), DateTime.Today).Reverse().ElementAt(20);
 		}
 
-		public class Quote
+		class Quote
 		{
 			public DateTime Date;
 			public double Open, High, Low, Close, Volume, AdjClose;
 		}
 
 		/// <summary>The symbol's rows from start to end, newest first.</summary>
-		public static List<Quote> History(string symbol, DateTime start, DateTime end)
+		static List<Quote> History(string symbol, DateTime start, DateTime end)
 		{
 			List<Quote> rows = new List<Quote>();
 			if (end > DateTime.Today)

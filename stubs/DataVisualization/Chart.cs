@@ -140,8 +140,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
 		public void PrintPreview()
 		{
+			PrintController controller = document.PrintController;
 			using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = document })
 				dialog.ShowDialog(chart);
+			document.PrintController = controller;
 		}
 
 		public void PageSetup()

@@ -1292,7 +1292,7 @@ st.Close();
 			double[] dMaxPrice = new double[500];
 			for (int i = 0; i <= k; i++)
 			{
-				dMaxPrice[i] = this.price[i ,1] * (splitFlag ? price[i,5] / price[i,3] : 1);
+				dMaxPrice[i] = this.chart1.Series["Series1"].Points[k-i].YValues[0];
 			}
 			
 			// Chart points run oldest to newest while price rows run newest to oldest, so point p
@@ -1305,7 +1305,7 @@ st.Close();
 			double[] dMinPrice = new double[500];
 			for (int i = 0; i <= k; i++)
 			{
-				dMinPrice[i] = this.price[i, 2] * (splitFlag ? price[i,5] / price[i,3] : 1);
+				dMinPrice[i] = this.chart1.Series["Series1"].Points[k-i].YValues[1];
 			}
 			
 			int minPoint = k - this.searchMin(dMinPrice, 0, k);

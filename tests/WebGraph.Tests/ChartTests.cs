@@ -11,7 +11,7 @@ namespace WebGraph.Tests
 {
 	public class ChartTests
 	{
-		static CodeDetails[] Rows(WebGraphForm form)
+		internal static CodeDetails[] Rows(WebGraphForm form)
 		{
 			return ((IList)Ui.Get<DataGridView>(form, "dataGridView1").DataSource).Cast<CodeDetails>().ToArray();
 		}

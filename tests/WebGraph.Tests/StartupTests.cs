@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -16,7 +15,7 @@ namespace WebGraph.Tests
 			Ui.Run(form =>
 			{
 				Series candles = Ui.Get<Chart>(form, "chart1").Series["Series1"];
-				CodeDetails[] rows = ((IList)Ui.Get<DataGridView>(form, "dataGridView1").DataSource).Cast<CodeDetails>().ToArray();
+				CodeDetails[] rows = ChartTests.Rows(form);
 				Assert.Equal(50, candles.Points.Count);
 				Assert.Equal(500, rows.Length);
 				Assert.True(DateTime.Parse(rows[0].Date) > DateTime.Parse(rows[1].Date));

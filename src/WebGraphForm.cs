@@ -218,6 +218,7 @@ namespace WebGraph
 			stateFlag = true; //Check state of downloading 
 						
 			splitFlag = false; // base =false
+			existMaxData = maximumData; // a short download caps only its own chart
 
 			// Rows not filled by this download must read as zero, because drawing and the averages
 			// read up to the full term whatever number of rows arrives.
@@ -1264,7 +1265,7 @@ st.Close();
 			int k = int.Parse(cmbTerm.Text)-1;
 
 			if (k >= existMaxData)
-				k = existMaxData;
+				k = existMaxData - 1;
 			
 			// Walks from the oldest shown row down to row 0 so points are added in date order.
 			// Every series gets exactly one point per row, which keeps the indexed X positions of

@@ -31,6 +31,8 @@ namespace QuoteServer
 		};
 		/// <summary>The stock that had a 1-for-2 split twenty business days before today.</summary>
 		const string SplitSymbol = "6508.t";
+		/// <summary>The stock that was listed 120 business days before today, so it has fewer rows than a full download.</summary>
+		const string NewSymbol = "3632.t";
 		static readonly DateTime origin = new DateTime(2020, 1, 6);
 		static readonly Encoding eucJp = Encoding.GetEncoding("euc-jp");
 
@@ -172,6 +174,7 @@ namespace QuoteServer
 			int seed = symbol.Aggregate(17, (hash, c) => hash * 31 + c);
 			bool stock = IsStock(symbol);
 			DateTime split = symbol == SplitSymbol ? SplitDate() : DateTime.MinValue;
+			DateTime listed = symbol == NewSymbol ? BusinessDays(DateTime.Today.AddDays(-200), DateTime.Today).Reverse().ElementAt(119) : DateTime.MinValue;
 			double walk = startPrices[symbol];
 			foreach (DateTime day in BusinessDays(origin, end))
 			{
@@ -180,7 +183,7 @@ namespace QuoteServer
 				walk = walk * (1 + (random.NextDouble() - 0.5) * 0.04);
 				double high = Math.Max(open, walk) * (1 + random.NextDouble() * 0.01);
 				double low = Math.Min(open, walk) * (1 - random.NextDouble() * 0.01);
-				if (day < start)
+				if (day < start || day < listed)
 					continue;
 				double factor = day >= split ? 2 : 1;
 				Func<double, double> price = value => stock ? Math.Round(value / factor) : Math.Round(value, 2);

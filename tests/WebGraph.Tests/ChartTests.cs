@@ -129,7 +129,7 @@ namespace WebGraph.Tests
 		}
 
 		[Fact]
-		public void TermSetsTheNumberOfCandlesAndIsCappedAt300()
+		public void TermSetsTheNumberOfCandlesUpTo300OrTheRowsRead()
 		{
 			Ui.Run(form =>
 			{
@@ -141,6 +141,10 @@ namespace WebGraph.Tests
 				Assert.Equal("300", term.Text);
 				Start(form, "トピックス");
 				Assert.Equal(300, Series(form, 6).Points.Count);
+				Assert.StartsWith("株価データがありません:4", Start(form, "3632").Single());
+				Assert.Equal(120, Series(form, 1).Points.Count);
+				Start(form, "7974");
+				Assert.Equal(300, Series(form, 1).Points.Count);
 			});
 		}
 

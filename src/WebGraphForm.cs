@@ -358,8 +358,7 @@ namespace WebGraph
 				place = judgePlace(txtMarket.Text);    //place = 株式市場
 				
 				searchFromYahooHistory1(code,place);
-				// Starts true, so with an empty combo list the code is not added.
-				bool ExistValueFlag =true;  //重複チェック用
+				bool ExistValueFlag =false;  //重複チェック用
 				foreach (string keiba in cmbCode.Items)
 					{
 					if (code == keiba)
@@ -431,17 +430,17 @@ namespace WebGraph
 		    if(checkHKBox.Checked )
 		    {
 		UrlYahoo = "http://ichart.finance.yahoo.com/table.csv?s=" + yCode +
-	         ".HK&amp;d=" + endD + "&amp;e=" + endY +"&amp;f=" + endM +
-	         "&amp;g=d&amp;a=" + startD + "&amp;b=" + startY +
-	         "&amp;c=" + startM + "&amp;ignore=.csv";
+	         ".HK&d=" + endD + "&e=" + endY +"&f=" + endM +
+	         "&g=d&a=" + startD + "&b=" + startY +
+	         "&c=" + startM + "&ignore=.csv";
 
 		    }
        else if(checkSZBox.Checked) //深セン
        {
        UrlYahoo = "http://ichart.finance.yahoo.com/table.csv?s=" + yCode +
-	         ".SZ&amp;d=" + endD + "&amp;e=" + endY +"&amp;f=" + endM +
-	         "&amp;g=d&amp;a=" + startD + "&amp;b=" + startY +
-	         "&amp;c=" + startM + "&amp;ignore=.csv";
+	         ".SZ&d=" + endD + "&e=" + endY +"&f=" + endM +
+	         "&g=d&a=" + startD + "&b=" + startY +
+	         "&c=" + startM + "&ignore=.csv";
 
        }
 		    try
@@ -451,11 +450,15 @@ namespace WebGraph
 		    catch(WebException e) 
 		    {
 			System.Windows.Forms.MessageBox.Show(e.Message);
+			stateFlag = false;
+			this.Cursor = Cursors.Default;
+			return;
 			}		
 		}	
 			
 		string fileName="temp.csv";
-		StreamReader reader = new StreamReader(fileName, System.Text.Encoding.Default);
+		using (StreamReader reader = new StreamReader(fileName, System.Text.Encoding.Default))
+		{
 		// Skips the CSV header line.
 		reader.ReadLine(); 
 		int i=0;
@@ -482,6 +485,7 @@ namespace WebGraph
 			}
 			}
 		reader.Close();
+		}
 
 			marketNum = k;
 
@@ -543,9 +547,9 @@ namespace WebGraph
 				
 		
 		UrlYahoo = "http://ichart.finance.yahoo.com/table.csv?s=" + yCode +
-	         "&amp;d=" + endD + "&amp;e=" + endY +"&amp;f=" + endM +
-	         "&amp;g=d&amp;a=" + startD + "&amp;b=" + startY +
-	         "&amp;c=" + startM + "&amp;ignore=.csv";
+	         "&d=" + endD + "&e=" + endY +"&f=" + endM +
+	         "&g=d&a=" + startD + "&b=" + startY +
+	         "&c=" + startM + "&ignore=.csv";
 	
 
 		    try
@@ -555,11 +559,15 @@ namespace WebGraph
 		    catch(WebException e) 
 		    {
 			System.Windows.Forms.MessageBox.Show(e.Message);
+			stateFlag = false;
+			this.Cursor = Cursors.Default;
+			return;
 			}		
 			
 			
 		string fileName="temp.csv";
-		StreamReader reader = new StreamReader(fileName, System.Text.Encoding.Default);
+		using (StreamReader reader = new StreamReader(fileName, System.Text.Encoding.Default))
+		{
 		reader.ReadLine(); 
 		int i=0;
 		
@@ -583,6 +591,7 @@ namespace WebGraph
 			}
 			}
 		reader.Close();
+		}
 
 			marketNum = k;
 
@@ -645,9 +654,9 @@ namespace WebGraph
 		if(yCode == "SSE")
 		{
 		string UrlYahoo = "http://ichart.finance.yahoo.com/table.csv?s=000001.SS"  + 
-	         "&amp;d=" + endD + "&amp;e=" + endY +"&amp;f=" + endM +
-	         "&amp;g=d&amp;a=" + startD + "&amp;b=" + startY +
-	         "&amp;c=" + startM + "&amp;ignore=.csv";
+	         "&d=" + endD + "&e=" + endY +"&f=" + endM +
+	         "&g=d&a=" + startD + "&b=" + startY +
+	         "&c=" + startM + "&ignore=.csv";
 	try
 	{
 wc.DownloadFile(UrlYahoo,"temp.csv");
@@ -655,6 +664,9 @@ wc.DownloadFile(UrlYahoo,"temp.csv");
 catch(WebException e) 
 	{
 System.Windows.Forms.MessageBox.Show(e.Message);
+stateFlag = false;
+this.Cursor = Cursors.Default;
+return;
 	}
 		}
 		else
@@ -662,9 +674,9 @@ System.Windows.Forms.MessageBox.Show(e.Message);
 			
 		// %5E is the URL-encoded '^' put before index symbols; SSE uses its fixed symbol instead.
 		string UrlYahoo = "http://ichart.finance.yahoo.com/table.csv?s=%5E" + yCode +
-	         "&amp;d=" + endD + "&amp;e=" + endY +"&amp;f=" + endM +
-	         "&amp;g=d&amp;a=" + startD + "&amp;b=" + startY +
-	         "&amp;c=" + startM + "&amp;ignore=.csv";
+	         "&d=" + endD + "&e=" + endY +"&f=" + endM +
+	         "&g=d&a=" + startD + "&b=" + startY +
+	         "&c=" + startM + "&ignore=.csv";
 	try
 	{
 wc.DownloadFile(UrlYahoo,"temp.csv");
@@ -672,6 +684,9 @@ wc.DownloadFile(UrlYahoo,"temp.csv");
 catch(WebException e) 
 	{
 System.Windows.Forms.MessageBox.Show(e.Message);
+stateFlag = false;
+this.Cursor = Cursors.Default;
+return;
 	}
 
 		}
@@ -679,7 +694,8 @@ System.Windows.Forms.MessageBox.Show(e.Message);
 		
 		
 		string fileName="temp.csv";
-		StreamReader reader = new StreamReader(fileName, System.Text.Encoding.Default);
+		using (StreamReader reader = new StreamReader(fileName, System.Text.Encoding.Default))
+		{
 		reader.ReadLine(); 
 		int i=0;
 		
@@ -703,6 +719,7 @@ System.Windows.Forms.MessageBox.Show(e.Message);
 			}
 			}
 		reader.Close();
+		}
 
 			marketNum = k;
 
@@ -782,8 +799,9 @@ System.Windows.Forms.MessageBox.Show(e.Message);
 			
 				StringBuilder sb = new StringBuilder();  
 			
-				Stream st = wc.OpenRead(UrlYahoo);
-				StreamReader sr = new StreamReader(st,System.Text.Encoding.GetEncoding("euc-jp"));
+				using (Stream st = wc.OpenRead(UrlYahoo))
+				using (StreamReader sr = new StreamReader(st,System.Text.Encoding.GetEncoding("euc-jp")))
+				{
 					
 				string line = ""; 
 				// The match is lazy, so each tag is removed on its own and the text between tags
@@ -838,7 +856,7 @@ break;
 		for(int t=0;t<6;t++)
 		{
 	// An empty value line makes the Substring test below throw ArgumentOutOfRangeException. That
-	// ends the whole download silently, keeping the rows read so far.
+	// ends the whole download without a message; its catch keeps the rows read so far.
 	line = sr.ReadLine();
 	lineCutter 
 		= reg.Replace(line
@@ -885,6 +903,7 @@ break;
 
 sr.Close();
 st.Close();				
+				}
 	}
 			marketNum = k;
 			this.Cursor = Cursors.Default;
@@ -916,6 +935,9 @@ st.Close();
 				}
 				catch (System.ArgumentOutOfRangeException)
 				{
+					// Caps later drawing at the rows read, and skips it when there are none.
+					existMaxData = k;
+					stateFlag = k > 0;
 				}
 				
 				catch (System.Net.WebException)
@@ -1012,9 +1034,10 @@ for(int j=0; j<maximumData; j=j+50)
 			
 				StringBuilder sb = new StringBuilder();  
 			
-				Stream st = wc.OpenRead(UrlYahoo);
+				using (Stream st = wc.OpenRead(UrlYahoo))
 				
-				StreamReader sr = new StreamReader(st,System.Text.Encoding.GetEncoding("euc-jp"));
+				using (StreamReader sr = new StreamReader(st,System.Text.Encoding.GetEncoding("euc-jp")))
+				{
 					
 				string line = ""; 
 				Regex reg
@@ -1077,6 +1100,7 @@ for(int j=0; j<maximumData; j=j+50)
 
 sr.Close();
 st.Close();				
+				}
 	}
 	marketNum = k;
 	this.Cursor = Cursors.Default;
@@ -1164,11 +1188,9 @@ st.Close();
 			int k = 0;
 			foreach (string keiba in name)
 			{
-				// This is a substring test on the combo text, not on code. Every matching row
-				// overwrites the fields, so the last match wins, and with empty combo text every
-				// row matches. IndexOf finds the first equal code, so duplicate codes resolve to
-				// the first row.
-				if (keiba.Contains(cmbCode.Text))
+				// Only a code equal to the combo text matches. IndexOf finds the first equal code,
+				// so duplicate codes resolve to the first row.
+				if (keiba == cmbCode.Text)
 				{
 					txtCompany.Text = dv[Array.IndexOf(name, keiba)][1].ToString();
 
@@ -1835,34 +1857,34 @@ st.Close();
 			if (sfg.ShowDialog() == DialogResult.OK)
 			{
 				ChartImageFormat formatImg = ChartImageFormat.Bmp;
-				// The extension test is case-sensitive. Names matching none of the tests,
+				// The extension test ignores case. Names matching none of the tests,
 				// including .svg, are saved as Bmp.
-				if (sfg.FileName.EndsWith("bmp"))
+				if (sfg.FileName.EndsWith("bmp", StringComparison.OrdinalIgnoreCase))
 				{
 					formatImg = ChartImageFormat.Bmp;
 				}
 				else
-				if (sfg.FileName.EndsWith("jpg"))
+				if (sfg.FileName.EndsWith("jpg", StringComparison.OrdinalIgnoreCase))
 				{
 					formatImg = ChartImageFormat.Jpeg;
 				}
 				else
-				if (sfg.FileName.EndsWith("emf"))
+				if (sfg.FileName.EndsWith("emf", StringComparison.OrdinalIgnoreCase))
 				{
 					formatImg = ChartImageFormat.Emf;
 				}
 				else
-				if (sfg.FileName.EndsWith("gif"))
+				if (sfg.FileName.EndsWith("gif", StringComparison.OrdinalIgnoreCase))
 				{
 					formatImg = ChartImageFormat.Gif;
 				}
 				else
-				if (sfg.FileName.EndsWith("png"))
+				if (sfg.FileName.EndsWith("png", StringComparison.OrdinalIgnoreCase))
 				{
 					formatImg = ChartImageFormat.Png;
 				}
 				else
-				if (sfg.FileName.EndsWith("tif"))
+				if (sfg.FileName.EndsWith("tif", StringComparison.OrdinalIgnoreCase))
 				{
 					formatImg = ChartImageFormat.Tiff;
 				}

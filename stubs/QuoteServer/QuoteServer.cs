@@ -31,7 +31,8 @@ namespace QuoteServer
 		};
 		/// <summary>The stock that had a 1-for-2 split twenty business days before today.</summary>
 		const string SplitSymbol = "6508.t";
-		/// <summary>The stock that was listed 120 business days before today, so it has fewer rows than a full download.</summary>
+		/// <summary>The stock whose first row is 120 business days back, counting the last business day
+		/// as the first, so it has fewer rows than a full download.</summary>
 		const string NewSymbol = "3632.t";
 		static readonly DateTime origin = new DateTime(2020, 1, 6);
 		static readonly Encoding eucJp = Encoding.GetEncoding("euc-jp");
@@ -154,9 +155,10 @@ namespace QuoteServer
 			}
 		}
 
-		static DateTime SplitDate()
+		/// <summary>The business day that lies count business days before the last one up to today.</summary>
+		static DateTime BusinessDaysAgo(int count)
 		{
-			return BusinessDays(DateTime.Today.AddDays(-40), DateTime.Today).Reverse().ElementAt(20);
+			return BusinessDays(DateTime.Today.AddDays(-2 * count), DateTime.Today).Reverse().ElementAt(count);
 		}
 
 		class Quote
@@ -173,8 +175,8 @@ namespace QuoteServer
 				end = DateTime.Today;
 			int seed = symbol.Aggregate(17, (hash, c) => hash * 31 + c);
 			bool stock = IsStock(symbol);
-			DateTime split = symbol == SplitSymbol ? SplitDate() : DateTime.MinValue;
-			DateTime listed = symbol == NewSymbol ? BusinessDays(DateTime.Today.AddDays(-200), DateTime.Today).Reverse().ElementAt(119) : DateTime.MinValue;
+			DateTime split = symbol == SplitSymbol ? BusinessDaysAgo(20) : DateTime.MinValue;
+			DateTime listed = symbol == NewSymbol ? BusinessDaysAgo(119) : DateTime.MinValue;
 			double walk = startPrices[symbol];
 			foreach (DateTime day in BusinessDays(origin, end))
 			{
@@ -215,7 +217,7 @@ namespace QuoteServer
 			page.Append(stock ? "<th>出来高</th><th>調整後終値</th></tr>\n" : "</tr>\n");
 			page.Append("<tbody>\n<tr>\n");
 			string format = stock ? "#,0.##" : "#,0.00";
-			DateTime split = symbol == SplitSymbol ? SplitDate() : DateTime.MinValue;
+			DateTime split = symbol == SplitSymbol ? BusinessDaysAgo(20) : DateTime.MinValue;
 			for (int i = 0; i < rows.Count; i++)
 			{
 				Quote row = rows[i];

@@ -75,7 +75,7 @@ namespace WebGraph
 		private System.Windows.Forms.CheckBox checkSZBox;
 		private System.Windows.Forms.ToolStripMenuItem チャート保存ToolStripMenuItem;
 		
-		private SearchBoardForm f2Instance;
+		private SearchBoardForm searchBoard;
 		
 		public WebGraphForm()
 		{
@@ -136,7 +136,7 @@ namespace WebGraph
 			set { txtCompany.Text = value; }
 		}
 		
-		public string Txtmarket {
+		public string TxtMarket {
 			get { return txtMarket.Text;}
 			set { txtMarket.Text = value; }
 		}
@@ -164,7 +164,6 @@ namespace WebGraph
 			dTableGraph.Columns.Add("url", Type.GetType("System.String"));
 
 
-		int j = 0;
 		string fileName="ASKL.tcsv";
 		// ASKL.tcsv is read from the working directory in the system ANSI code page. Each line
 		// needs at least six comma fields, with no quoting, or IndexOutOfRangeException ends
@@ -183,23 +182,21 @@ namespace WebGraph
 				dRow["market"] = values[4];
 				dRow["url"] = values[5];
 				dSetGraph.Tables["allStockGraph"].Rows.Add(dRow);
-				j++;
 			}
 		}
 		sr.Close();
 		
-		string usCode2 = cmbCode.Items[0].ToString();
-		lblGraph.Text = usCode2;
+		lblGraph.Text = cmbCode.Items[0].ToString();
 
-		string usCode = "998407.o";
+		string startupCode = "998407.o";
 		
 		// The startup chart uses the same symbol the Nikkei average maps to in btnStart_Click.
-		searchFromYahooHistory2(usCode);
+		searchFromYahooHistory2(startupCode);
 		drawGraph();
 		dataGridView1.AlternatingRowsDefaultCellStyle.BackColor = Color.Honeydew;
 		lblGraph.Text = lblGraph.Text + "  " + weekday[int.Parse(cmbTerm.Text) -1].ToShortDateString() + " ～ " + weekday[0].ToShortDateString();
 	
-		cmbCode.Items.Add( usCode);
+		cmbCode.Items.Add( startupCode);
 	
 	}
 
@@ -359,9 +356,9 @@ namespace WebGraph
 				
 				searchFromYahooHistory1(code,place);
 				bool ExistValueFlag =false;  //重複チェック用
-				foreach (string keiba in cmbCode.Items)
+				foreach (string listedCode in cmbCode.Items)
 					{
-					if (code == keiba)
+					if (code == listedCode)
 					{
 						ExistValueFlag = true;
 						break;
@@ -408,21 +405,18 @@ namespace WebGraph
 			// Relies on the short date string splitting into at least three parts on '/'. A
 			// culture with another separator throws IndexOutOfRangeException here, and the same
 			// holds in the other download methods.
-			string[] startDateDay = startDate.ToString().Split('/');
+			string[] startDateDay = startDate.Split('/');
 			string startM = startDateDay[0];
 			string startD = (int.Parse(startDateDay[1])-1).ToString();
 			string startY = startDateDay[2];
 			
 			int k = 0;
 			
-			string[] endDateDay = endDate.ToString().Split('/');
+			string[] endDateDay = endDate.Split('/');
 			string endM = endDateDay[0];
 			string endD = (int.Parse(endDateDay[1])-1).ToString();
 			string endY = endDateDay[2];
 			
-			TimeSpan interval = dtpDateTo.Value - dtpDateTo.Value.AddDays(addDay);
-			int AddDayS = int.Parse(interval.Days.ToString()); 
-			AddDayS = AddDayS + 1;
 
 			this.Cursor = Cursors.WaitCursor;
 				
@@ -527,21 +521,18 @@ namespace WebGraph
 			string endDate = dtpDateTo.Value.ToShortDateString();
 			string UrlYahoo;
 			
-			string[] startDateDay = startDate.ToString().Split('/');
+			string[] startDateDay = startDate.Split('/');
 			string startM = startDateDay[0];
 			string startD = (int.Parse(startDateDay[1])-1).ToString();
 			string startY = startDateDay[2];
 			
 			int k = 0;
 			
-			string[] endDateDay = endDate.ToString().Split('/');
+			string[] endDateDay = endDate.Split('/');
 			string endM = endDateDay[0];
 			string endD = (int.Parse(endDateDay[1])-1).ToString();
 			string endY = endDateDay[2];
 			
-			TimeSpan interval = dtpDateTo.Value - dtpDateTo.Value.AddDays(addDay);
-			int AddDayS = int.Parse(interval.Days.ToString()); 
-			AddDayS = AddDayS + 1;
 
 			this.Cursor = Cursors.WaitCursor;
 				
@@ -632,21 +623,18 @@ namespace WebGraph
 			string startDate = dtpDateTo.Value.AddDays(addDay).ToShortDateString();
 			string endDate = dtpDateTo.Value.ToShortDateString();
 			
-			string[] startDateDay = startDate.ToString().Split('/');
+			string[] startDateDay = startDate.Split('/');
 			string startM = startDateDay[0];
 			string startD = (int.Parse(startDateDay[1])-1).ToString();
 			string startY = startDateDay[2];
 			
 			int k = 0;
 			
-			string[] endDateDay = endDate.ToString().Split('/');
+			string[] endDateDay = endDate.Split('/');
 			string endM = endDateDay[0];
 			string endD = (int.Parse(endDateDay[1])-1).ToString();
 			string endY = endDateDay[2];
 			
-			TimeSpan interval = dtpDateTo.Value - dtpDateTo.Value.AddDays(addDay);
-			int AddDayS = int.Parse(interval.Days.ToString()); 
-			AddDayS = AddDayS + 1;
 
 			this.Cursor = Cursors.WaitCursor;
 				
@@ -767,22 +755,22 @@ return;
 		
 			string startDate = dtpDateTo.Value.AddDays(addDay).ToShortDateString();
 			string endDate = dtpDateTo.Value.ToShortDateString();
-			string[] startDateDay = startDate.ToString().Split('/');
+			string[] startDateDay = startDate.Split('/');
 			string startM = startDateDay[0];
 			string startD = startDateDay[1];
 			string startY = startDateDay[2];
 			
 			int k = 0;
 			
-			string[] endDateDay = endDate.ToString().Split('/');
+			string[] endDateDay = endDate.Split('/');
 			string endM = endDateDay[0];
 			string endD = endDateDay[1];
 			string endY = endDateDay[2];
 			TimeSpan interval = dtpDateTo.Value - dtpDateTo.Value.AddDays(addDay);
-			int AddDayS = int.Parse(interval.Days.ToString()); 
+			int spanDays = interval.Days;
 			// For 500 rows this gives 851. It only bounds the row loop, which normally ends at the
 			// closing table tag.
-			AddDayS = AddDayS + 1;
+			spanDays = spanDays + 1;
 
 			this.Cursor = Cursors.WaitCursor;			
 				try
@@ -797,7 +785,6 @@ return;
 			                          "&z=" + yCode + "." + place+  "&x=sb";
 			
 			
-				StringBuilder sb = new StringBuilder();  
 			
 				using (Stream st = wc.OpenRead(UrlYahoo))
 				using (StreamReader sr = new StreamReader(st,System.Text.Encoding.GetEncoding("euc-jp")))
@@ -810,9 +797,6 @@ return;
 					= new Regex("<.*?>"
 					            ,RegexOptions.Singleline);
 								
-				Regex regNum
-					= new Regex("[^0-9,]+"
-					            ,RegexOptions.Singleline);
 				string lineCutter 
 					= reg.Replace(line
 					              , "");
@@ -836,7 +820,7 @@ return;
 					
 					line = sr.ReadLine(); 
 						
-		for(int i=0;i<AddDayS+1;i++)
+		for(int i=0;i<spanDays+1;i++)
 	{
    line = sr.ReadLine();
 	 lineCutter 
@@ -1002,21 +986,21 @@ st.Close();
 		
 			string startDate = dtpDateTo.Value.AddDays(addDay).ToShortDateString();
 			string endDate = dtpDateTo.Value.ToShortDateString();
-			string[] startDateDay = startDate.ToString().Split('/');
+			string[] startDateDay = startDate.Split('/');
 			string startM = startDateDay[0];
 			string startD = startDateDay[1];
 			string startY = startDateDay[2];
 			
 			int k = 0;
 			
-			string[] endDateDay = endDate.ToString().Split('/');
+			string[] endDateDay = endDate.Split('/');
 			string endM = endDateDay[0];
 			string endD = endDateDay[1];
 			string endY = endDateDay[2];
 			TimeSpan interval 
 				= dtpDateTo.Value - dtpDateTo.Value.AddDays(addDay);
-			int AddDayS = int.Parse(interval.Days.ToString()); 
-			AddDayS = AddDayS + 1;
+			int spanDays = interval.Days;
+			spanDays = spanDays + 1;
 
 			this.Cursor = Cursors.WaitCursor;
 			
@@ -1032,7 +1016,6 @@ for(int j=0; j<maximumData; j=j+50)
 			                          "&z=" + yCode +  "&x=sb";
 			
 			
-				StringBuilder sb = new StringBuilder();  
 			
 				using (Stream st = wc.OpenRead(UrlYahoo))
 				
@@ -1044,9 +1027,6 @@ for(int j=0; j<maximumData; j=j+50)
 					= new Regex("<.*?>"
 					            ,RegexOptions.Singleline);
 								
-				Regex regNum
-					= new Regex("[^0-9,]+"
-					            ,RegexOptions.Singleline);
 								
 				string lineCutter 
 					= reg.Replace(line
@@ -1068,7 +1048,7 @@ for(int j=0; j<maximumData; j=j+50)
 					
 					line = sr.ReadLine(); 
 						
-		for(int i=0;i<AddDayS+1;i++)
+		for(int i=0;i<spanDays+1;i++)
 	{
    line = sr.ReadLine();
 	 lineCutter 
@@ -1171,7 +1151,7 @@ st.Close();
 		void searchName(string code)
 		{
 			// Holds at most 5000 codes; a longer table throws, and the catch shows the message.
-			string[] name = new string[5000];
+			string[] codes = new string[5000];
 			
 			try
 			{
@@ -1181,22 +1161,20 @@ st.Close();
 			
 			for (int i = 0 ; i < iRow; i++)
 			{
-			   name[i] = dv[i][0].ToString();
+			   codes[i] = dv[i][0].ToString();
 			}
 			
 			int j = 0;
-			int k = 0;
-			foreach (string keiba in name)
+			foreach (string listedCode in codes)
 			{
 				// Only a code equal to the combo text matches. IndexOf finds the first equal code,
 				// so duplicate codes resolve to the first row.
-				if (keiba == cmbCode.Text)
+				if (listedCode == cmbCode.Text)
 				{
-					txtCompany.Text = dv[Array.IndexOf(name, keiba)][1].ToString();
+					txtCompany.Text = dv[Array.IndexOf(codes, listedCode)][1].ToString();
 
 					lblGraph.Text = code + ": " + txtCompany.Text;
-					txtMarket.Text = dv[Array.IndexOf(name, keiba)][4].ToString();
-					k++;
+					txtMarket.Text = dv[Array.IndexOf(codes, listedCode)][4].ToString();
 				}
 				
 				j++;
@@ -1215,12 +1193,12 @@ st.Close();
 		}
 		
 		//Stock Placeの省略形
-		string judgePlace(string jPlace)
+		string judgePlace(string market)
 		{
 			// Maps the market name in txtMarket to the suffix appended to the code in the request.
 			// Any name not listed, including empty, gives t.
 			string place;
-			switch(jPlace)
+			switch(market)
 			{
 			case "大証":
 			case "大証1部":
@@ -1312,7 +1290,7 @@ st.Close();
 			//
 			//Max and Min
 			//
-			double[] dMaxPrice = new double[500];
+			double[] dMaxPrice = new double[maximumData];
 			for (int i = 0; i <= k; i++)
 			{
 				dMaxPrice[i] = this.chart1.Series["Series1"].Points[k-i].YValues[0];
@@ -1325,7 +1303,7 @@ st.Close();
 			this.chart1.Series["Series1"].Points[maxPoint].Label = dMaxPrice[k-maxPoint].ToString("##.##");
 			this.chart1.Series["Series1"].Points[maxPoint].LabelForeColor = Color.Red;
 			
-			double[] dMinPrice = new double[500];
+			double[] dMinPrice = new double[maximumData];
 			for (int i = 0; i <= k; i++)
 			{
 				dMinPrice[i] = this.chart1.Series["Series1"].Points[k-i].YValues[1];
@@ -1357,14 +1335,14 @@ st.Close();
 		
 		private int searchMin(double[] arraySample, int start, int end)
 		{
-			double theMax = arraySample[start];
+			double theMin = arraySample[start];
 			int ret = start;
 			
 			for (int i = start + 1; i <= end; i++)
 			{
-				if (theMax > arraySample[i])
+				if (theMin > arraySample[i])
 				{
-					theMax = arraySample[i];
+					theMin = arraySample[i];
 					ret = i;
 				}
 			}
@@ -1450,9 +1428,7 @@ st.Close();
 			this.SetPosition(this.chart1.ChartAreas["ChartArea1"].AxisY, 
 			                 this.chart1.ChartAreas["ChartArea1"].CursorY.Position);
 			
-					System.Windows.Forms.DataVisualization.Charting.Cursor axisCursor
-	 = null;
-			axisCursor = this.chart1.ChartAreas["ChartArea1"].CursorX;
+			System.Windows.Forms.DataVisualization.Charting.Cursor axisCursor = this.chart1.ChartAreas["ChartArea1"].CursorX;
 			axisCursor.LineWidth = 2;
 			axisCursor.LineDashStyle = ChartDashStyle.DashDot;
 			axisCursor.LineColor = Color.Red;
@@ -1467,7 +1443,7 @@ st.Close();
 			try
 			{
 				//Searchboardformの中のlistboxにハンドルしているので別のフォームが開く
-				f2Instance = SearchBoardForm.Instance;
+				searchBoard = SearchBoardForm.Instance;
 				SearchBoardForm.Instance.Show();
 			}
 			catch (NullReferenceException)
@@ -1629,7 +1605,7 @@ st.Close();
 			}
 			else
 			{
-				Form.ActiveForm.Opacity = System.Double.Parse("1");
+				Form.ActiveForm.Opacity = 1;
 			}
 		}
 		
@@ -1650,7 +1626,6 @@ st.Close();
 			// on the last line.
 			StreamReader reader = new StreamReader(fileName, System.Text.Encoding.Default);
 			
-			int i = 0;
 			while (reader.EndOfStream == false)
 			{
 				string line = reader.ReadLine();
@@ -1658,7 +1633,6 @@ st.Close();
 				{
 					cmbCode.Items.Add(line);
 					
-					i++;
 				}
 			}
 			reader.Close();
@@ -1688,7 +1662,6 @@ st.Close();
 		{
 			StreamReader reader = new StreamReader(fileName, System.Text.Encoding.Default);
 			
-			int i = 0;
 			this.menuCmbEvent1.Items.Clear();
 			while (reader.EndOfStream == false)
 			{
@@ -1697,7 +1670,6 @@ st.Close();
 				{
 					// Each line needs at least two comma fields; only the first two are kept.
 					this.menuCmbEvent1.Items.Add( values[0] + ","  + values[1]);
-					i++;
 				}
 			}
 			
@@ -1706,17 +1678,17 @@ st.Close();
 		
 		void menuCmbEvent1_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			string str1 = this.menuCmbEvent1.SelectedItem.ToString();
-			string[] str2 = str1.Split(',');
+			string item = this.menuCmbEvent1.SelectedItem.ToString();
+			string[] fields = item.Split(',');
 			// The first field becomes the picker text, so it must be a date string the picker can
 			// parse.
-			dtpDateTo.Text = str2[0];
+			dtpDateTo.Text = fields[0];
 		}
 	
 		void ListEditMenu_Click(object sender, EventArgs e)
 		{
-			EditListForm f1 = new EditListForm();
-			f1.ShowDialog();
+			EditListForm editListForm = new EditListForm();
+			editListForm.ShowDialog();
 		}
 
 		void button1_Click(object sender, EventArgs e)
@@ -1724,7 +1696,7 @@ st.Close();
 			try
 			{
 				this.linkLabel2.Text = "";
-			string searchResult = this.f2Instance.listBox1.SelectedItem.ToString();
+			string searchResult = this.searchBoard.listBox1.SelectedItem.ToString();
 			// Search results are tab-separated with at least six fields: 0 is the code, 1 the
 			// name, 4 the market and 5 the URL.
 			string[] codeDetail = searchResult.Split('\t');
@@ -1757,10 +1729,10 @@ st.Close();
 			try
 			{
 				// Only the first link is opened; Process.Start hands the string to the shell.
-				string str = linkLabel2.Links[0].LinkData.ToString();
-				if (str != null )
+				string url = linkLabel2.Links[0].LinkData.ToString();
+				if (url != null )
 				{
-					System.Diagnostics.Process.Start(str);
+					System.Diagnostics.Process.Start(url);
 				}
 
 			}
@@ -1795,7 +1767,7 @@ st.Close();
 		void cmbCode_SelectedValueChanged(object sender, EventArgs e)
 		{
 			//DBからとった値をComboBoxに代入するとこれが作動する
-			string[] name = new string[5000];
+			string[] codes = new string[5000];
 			
 			// Same lookup as searchName but without a try, so a table over 5000 rows throws here.
 			DataView dv = new DataView();
@@ -1804,18 +1776,16 @@ st.Close();
 			
 			for (int i = 0 ; i < iRow; i++)
 			{
-			   name[i] = dv[i][0].ToString();
+			   codes[i] = dv[i][0].ToString();
 			}
 			
 			int j = 0;
-			int k = 0;
-			foreach (string keiba in name)
+			foreach (string listedCode in codes)
 			{
-				if (keiba.Contains(cmbCode.Text))
+				if (listedCode.Contains(cmbCode.Text))
 				{
-					txtCompany.Text = dv[Array.IndexOf(name, keiba)][1].ToString();
-					txtMarket.Text = dv[Array.IndexOf(name, keiba)][4].ToString();
-					k++;
+					txtCompany.Text = dv[Array.IndexOf(codes, listedCode)][1].ToString();
+					txtMarket.Text = dv[Array.IndexOf(codes, listedCode)][4].ToString();
 				}
 				
 				j++;
@@ -1835,8 +1805,8 @@ st.Close();
 		
 		void VersionMenuItem_Click(object sender, EventArgs e)
 		{
-			AboutBox1 a1 = new AboutBox1();
-			a1.ShowDialog();
+			AboutBox1 aboutBox = new AboutBox1();
+			aboutBox.ShowDialog();
 		}
 		
 		void closeAll()

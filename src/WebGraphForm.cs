@@ -33,7 +33,7 @@ namespace WebGraph
 		private System.Windows.Forms.Label label9;
 		private System.Windows.Forms.Label label10;
 		private System.Windows.Forms.Label label11;
-		private System.Windows.Forms.Button txtSearchCode;
+		private System.Windows.Forms.Button btnSearchCode;
 		private System.Windows.Forms.Label label12;
 		private System.Windows.Forms.Label lblGraph;
 		private System.Windows.Forms.ComboBox cmbTerm;
@@ -47,15 +47,15 @@ namespace WebGraph
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.ToolStripMenuItem 印刷プレビューToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+		private System.Windows.Forms.ToolStripMenuItem グラフ印刷ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
 		private System.Drawing.Printing.PrintDocument printDocument1;
-		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+		private System.Windows.Forms.ToolStripMenuItem ページセットアップToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem 銘柄リストToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem リスト編集ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem 日付リストToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem リスト編集ToolStripMenuItem1;
-		private System.Windows.Forms.CheckBox checkBox1;
+		private System.Windows.Forms.CheckBox checkTransparentBox;
 		private System.Windows.Forms.ToolStripMenuItem リスト表示ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem リスト呼出ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem MainListCallMenu;
@@ -63,7 +63,7 @@ namespace WebGraph
 		private System.Windows.Forms.ToolStripMenuItem リセットToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem 事件１ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripComboBox menuCmbEvent1;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button btnConfirmSearch;
 		private System.Windows.Forms.ToolStripMenuItem ヘルプToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem ヘルプToolStripMenuItem1;
 		private System.Windows.Forms.ToolStripMenuItem VersionMenuItem;
@@ -1438,7 +1438,7 @@ st.Close();
 		
 
 		
-		void txtSearchCode_Click(object sender, System.EventArgs e)
+		void btnSearchCode_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -1595,9 +1595,9 @@ st.Close();
 			}
 		}
 		
-		void checkBox1_CheckedChanged(object sender, EventArgs e)
+		void checkTransparentBox_CheckedChanged(object sender, EventArgs e)
 		{
-			if (checkBox1.Checked)
+			if (checkTransparentBox.Checked)
 			{
 				// Form.ActiveForm is whichever form of the application is active, not necessarily
 				// this one.
@@ -1691,7 +1691,7 @@ st.Close();
 			editListForm.ShowDialog();
 		}
 
-		void button1_Click(object sender, EventArgs e)
+		void btnConfirmSearch_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -1903,7 +1903,7 @@ st.Close();
 			this.label9 = new System.Windows.Forms.Label();
 			this.label10 = new System.Windows.Forms.Label();
 			this.label11 = new System.Windows.Forms.Label();
-			this.txtSearchCode = new System.Windows.Forms.Button();
+			this.btnSearchCode = new System.Windows.Forms.Button();
 			this.label12 = new System.Windows.Forms.Label();
 			this.lblGraph = new System.Windows.Forms.Label();
 			this.cmbTerm = new System.Windows.Forms.ComboBox();
@@ -1913,9 +1913,9 @@ st.Close();
 			this.印刷ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.画面印刷ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.ページセットアップToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.印刷プレビューToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.グラフ印刷ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.リセットToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.終了XToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1937,8 +1937,8 @@ st.Close();
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.printDocument1 = new System.Drawing.Printing.PrintDocument();
-			this.checkBox1 = new System.Windows.Forms.CheckBox();
-			this.button1 = new System.Windows.Forms.Button();
+			this.checkTransparentBox = new System.Windows.Forms.CheckBox();
+			this.btnConfirmSearch = new System.Windows.Forms.Button();
 			this.linkLabel2 = new System.Windows.Forms.LinkLabel();
 			this.txtUrl = new System.Windows.Forms.TextBox();
 			this.checkUSBox = new System.Windows.Forms.CheckBox();
@@ -2136,15 +2136,15 @@ st.Close();
 			this.label11.TabIndex = 28;
 			this.label11.Text = "表示日数";
 			// 
-			// txtSearchCode
+			// btnSearchCode
 			// 
-			this.txtSearchCode.Location = new System.Drawing.Point(704, 296);
-			this.txtSearchCode.Name = "txtSearchCode";
-			this.txtSearchCode.Size = new System.Drawing.Size(80, 24);
-			this.txtSearchCode.TabIndex = 29;
-			this.txtSearchCode.Text = "コード検索";
-			this.txtSearchCode.UseVisualStyleBackColor = true;
-			this.txtSearchCode.Click += new System.EventHandler(this.txtSearchCode_Click);
+			this.btnSearchCode.Location = new System.Drawing.Point(704, 296);
+			this.btnSearchCode.Name = "btnSearchCode";
+			this.btnSearchCode.Size = new System.Drawing.Size(80, 24);
+			this.btnSearchCode.TabIndex = 29;
+			this.btnSearchCode.Text = "コード検索";
+			this.btnSearchCode.UseVisualStyleBackColor = true;
+			this.btnSearchCode.Click += new System.EventHandler(this.btnSearchCode_Click);
 			// 
 			// label12
 			// 
@@ -2217,9 +2217,9 @@ st.Close();
 			this.印刷ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 									this.画面印刷ToolStripMenuItem,
 									this.toolStripSeparator2,
-									this.toolStripMenuItem2,
+									this.ページセットアップToolStripMenuItem,
 									this.印刷プレビューToolStripMenuItem,
-									this.toolStripMenuItem1});
+									this.グラフ印刷ToolStripMenuItem});
 			this.印刷ToolStripMenuItem.Name = "印刷ToolStripMenuItem";
 			this.印刷ToolStripMenuItem.Size = new System.Drawing.Size(129, 22);
 			this.印刷ToolStripMenuItem.Text = "印刷（＆P)";
@@ -2236,12 +2236,12 @@ st.Close();
 			this.toolStripSeparator2.Name = "toolStripSeparator2";
 			this.toolStripSeparator2.Size = new System.Drawing.Size(147, 6);
 			// 
-			// toolStripMenuItem2
+			// ページセットアップToolStripMenuItem
 			// 
-			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-			this.toolStripMenuItem2.Size = new System.Drawing.Size(150, 22);
-			this.toolStripMenuItem2.Text = "ページセットアップ";
-			this.toolStripMenuItem2.Click += new System.EventHandler(this.PageSetup_Click);
+			this.ページセットアップToolStripMenuItem.Name = "ページセットアップToolStripMenuItem";
+			this.ページセットアップToolStripMenuItem.Size = new System.Drawing.Size(150, 22);
+			this.ページセットアップToolStripMenuItem.Text = "ページセットアップ";
+			this.ページセットアップToolStripMenuItem.Click += new System.EventHandler(this.PageSetup_Click);
 			// 
 			// 印刷プレビューToolStripMenuItem
 			// 
@@ -2250,12 +2250,12 @@ st.Close();
 			this.印刷プレビューToolStripMenuItem.Text = "印刷プレビュー";
 			this.印刷プレビューToolStripMenuItem.Click += new System.EventHandler(this.印刷プレビューToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem1
+			// グラフ印刷ToolStripMenuItem
 			// 
-			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-			this.toolStripMenuItem1.Size = new System.Drawing.Size(150, 22);
-			this.toolStripMenuItem1.Text = "グラフ印刷";
-			this.toolStripMenuItem1.Click += new System.EventHandler(this.グラフ印刷ToolStripMenuItem_Click);
+			this.グラフ印刷ToolStripMenuItem.Name = "グラフ印刷ToolStripMenuItem";
+			this.グラフ印刷ToolStripMenuItem.Size = new System.Drawing.Size(150, 22);
+			this.グラフ印刷ToolStripMenuItem.Text = "グラフ印刷";
+			this.グラフ印刷ToolStripMenuItem.Click += new System.EventHandler(this.グラフ印刷ToolStripMenuItem_Click);
 			// 
 			// toolStripSeparator1
 			// 
@@ -2421,26 +2421,26 @@ st.Close();
 			this.label2.TabIndex = 42;
 			this.label2.Text = "Y";
 			// 
-			// checkBox1
+			// checkTransparentBox
 			// 
-			this.checkBox1.AutoSize = true;
-			this.checkBox1.Location = new System.Drawing.Point(696, 216);
-			this.checkBox1.Name = "checkBox1";
-			this.checkBox1.Size = new System.Drawing.Size(60, 16);
-			this.checkBox1.TabIndex = 43;
-			this.checkBox1.Text = "透明化";
-			this.checkBox1.UseVisualStyleBackColor = true;
-			this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+			this.checkTransparentBox.AutoSize = true;
+			this.checkTransparentBox.Location = new System.Drawing.Point(696, 216);
+			this.checkTransparentBox.Name = "checkTransparentBox";
+			this.checkTransparentBox.Size = new System.Drawing.Size(60, 16);
+			this.checkTransparentBox.TabIndex = 43;
+			this.checkTransparentBox.Text = "透明化";
+			this.checkTransparentBox.UseVisualStyleBackColor = true;
+			this.checkTransparentBox.CheckedChanged += new System.EventHandler(this.checkTransparentBox_CheckedChanged);
 			// 
-			// button1
+			// btnConfirmSearch
 			// 
-			this.button1.Location = new System.Drawing.Point(816, 296);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(80, 23);
-			this.button1.TabIndex = 44;
-			this.button1.Text = "検索確定";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.btnConfirmSearch.Location = new System.Drawing.Point(816, 296);
+			this.btnConfirmSearch.Name = "btnConfirmSearch";
+			this.btnConfirmSearch.Size = new System.Drawing.Size(80, 23);
+			this.btnConfirmSearch.TabIndex = 44;
+			this.btnConfirmSearch.Text = "検索確定";
+			this.btnConfirmSearch.UseVisualStyleBackColor = true;
+			this.btnConfirmSearch.Click += new System.EventHandler(this.btnConfirmSearch_Click);
 			// 
 			// linkLabel2
 			// 
@@ -2507,15 +2507,15 @@ st.Close();
 			this.Controls.Add(this.checkUSBox);
 			this.Controls.Add(this.txtUrl);
 			this.Controls.Add(this.linkLabel2);
-			this.Controls.Add(this.button1);
-			this.Controls.Add(this.checkBox1);
+			this.Controls.Add(this.btnConfirmSearch);
+			this.Controls.Add(this.checkTransparentBox);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.dtpDateTo);
 			this.Controls.Add(this.cmbTerm);
 			this.Controls.Add(this.lblGraph);
 			this.Controls.Add(this.label12);
-			this.Controls.Add(this.txtSearchCode);
+			this.Controls.Add(this.btnSearchCode);
 			this.Controls.Add(this.label11);
 			this.Controls.Add(this.label10);
 			this.Controls.Add(this.label9);

@@ -120,7 +120,7 @@ namespace WebGraph.Tests
 					Application.DoEvents();
 					System.Threading.Thread.Sleep(20);
 				}
-				CheckBox box = Ui.Get<CheckBox>(form, "checkBox1");
+				CheckBox box = Ui.Get<CheckBox>(form, "checkTransparentBox");
 				box.Checked = true;
 				Assert.Equal(0.7, form.Opacity, 2);
 				box.Checked = false;

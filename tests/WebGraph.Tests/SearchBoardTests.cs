@@ -8,7 +8,7 @@ namespace WebGraph.Tests
 	{
 		static SearchBoardForm OpenBoard(WebGraphForm form, string keyword)
 		{
-			Ui.Get<Button>(form, "txtSearchCode").PerformClick();
+			Ui.Get<Button>(form, "btnSearchCode").PerformClick();
 			SearchBoardForm board = SearchBoardForm.Instance;
 			Assert.True(board.Visible);
 			Ui.Get<TextBox>(board, "txtKeyword").Text = keyword;
@@ -25,7 +25,7 @@ namespace WebGraph.Tests
 				Assert.Equal(new[] { "6508\t明電舎", "6960\tフクダ電子" },
 				             board.listBox1.Items.Cast<string>().Select(line => string.Join("\t", line.Split('\t').Take(2))));
 				board.listBox1.SelectedIndex = 1;
-				Assert.Empty(Ui.Messages(Ui.Get<Button>(form, "button1").PerformClick));
+				Assert.Empty(Ui.Messages(Ui.Get<Button>(form, "btnConfirmSearch").PerformClick));
 				board.Close();
 				Assert.Equal("6960", Ui.Get<ComboBox>(form, "cmbCode").Text);
 				Assert.Equal("フクダ電子", Ui.Get<TextBox>(form, "txtCompany").Text);
@@ -43,7 +43,7 @@ namespace WebGraph.Tests
 			{
 				SearchBoardForm board = OpenBoard(form, "トヨタ");
 				Assert.Single(board.listBox1.Items);
-				Assert.Equal(new[] { "選択されていません" }, Ui.Messages(Ui.Get<Button>(form, "button1").PerformClick));
+				Assert.Equal(new[] { "選択されていません" }, Ui.Messages(Ui.Get<Button>(form, "btnConfirmSearch").PerformClick));
 				board.Close();
 			});
 		}

@@ -13,7 +13,7 @@ namespace WebGraph
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.TextBox txtKeyword;
 		private System.Windows.Forms.Button btnSearch;
-		public System.Windows.Forms.ListBox listBox1;
+		public System.Windows.Forms.ListBox lstboxCodeSearch;
 
 		static SearchBoardForm _instance;
 		// The one board; a new one is made when there is none or the last one was closed.
@@ -35,7 +35,7 @@ namespace WebGraph
 
 		void btnSearch_Click(object sender, EventArgs e)
 		{
-			listBox1.Items.Clear();
+			lstboxCodeSearch.Items.Clear();
 			// Read as WebGraphForm_Load reads it: six comma fields a line.
 			StreamReader sr = new StreamReader("ASKL.tcsv", System.Text.Encoding.Default);
 			while (sr.EndOfStream == false)
@@ -43,7 +43,7 @@ namespace WebGraph
 				string[] values = sr.ReadLine().Split(',');
 				if (values[0].Contains(txtKeyword.Text) || values[1].Contains(txtKeyword.Text) || values[2].Contains(txtKeyword.Text))
 				{
-					listBox1.Items.Add(string.Join("\t", values, 0, 6));
+					lstboxCodeSearch.Items.Add(string.Join("\t", values, 0, 6));
 				}
 			}
 			sr.Close();
@@ -54,7 +54,7 @@ namespace WebGraph
 			this.label1 = new System.Windows.Forms.Label();
 			this.txtKeyword = new System.Windows.Forms.TextBox();
 			this.btnSearch = new System.Windows.Forms.Button();
-			this.listBox1 = new System.Windows.Forms.ListBox();
+			this.lstboxCodeSearch = new System.Windows.Forms.ListBox();
 			this.SuspendLayout();
 			// 
 			// label1
@@ -81,20 +81,20 @@ namespace WebGraph
 			this.btnSearch.UseVisualStyleBackColor = true;
 			this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
 			// 
-			// listBox1
+			// lstboxCodeSearch
 			// 
-			this.listBox1.FormattingEnabled = true;
-			this.listBox1.HorizontalScrollbar = true;
-			this.listBox1.Location = new System.Drawing.Point(12, 44);
-			this.listBox1.Name = "listBox1";
-			this.listBox1.Size = new System.Drawing.Size(536, 232);
-			this.listBox1.TabIndex = 2;
+			this.lstboxCodeSearch.FormattingEnabled = true;
+			this.lstboxCodeSearch.HorizontalScrollbar = true;
+			this.lstboxCodeSearch.Location = new System.Drawing.Point(12, 44);
+			this.lstboxCodeSearch.Name = "lstboxCodeSearch";
+			this.lstboxCodeSearch.Size = new System.Drawing.Size(536, 232);
+			this.lstboxCodeSearch.TabIndex = 2;
 			// 
 			// SearchBoardForm
 			// 
 			this.AcceptButton = this.btnSearch;
 			this.ClientSize = new System.Drawing.Size(560, 290);
-			this.Controls.Add(this.listBox1);
+			this.Controls.Add(this.lstboxCodeSearch);
 			this.Controls.Add(this.btnSearch);
 			this.Controls.Add(this.txtKeyword);
 			this.Controls.Add(this.label1);

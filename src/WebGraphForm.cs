@@ -1696,7 +1696,7 @@ st.Close();
 			try
 			{
 				this.linkLabel2.Text = "";
-			string searchResult = this.searchBoard.listBox1.SelectedItem.ToString();
+			string searchResult = this.searchBoard.lstboxCodeSearch.SelectedItem.ToString();
 			// Search results are tab-separated with at least six fields: 0 is the code, 1 the
 			// name, 4 the market and 5 the URL.
 			string[] codeDetail = searchResult.Split('\t');

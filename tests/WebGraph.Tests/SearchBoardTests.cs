@@ -23,8 +23,8 @@ namespace WebGraph.Tests
 			{
 				SearchBoardForm board = OpenBoard(form, "電");
 				Assert.Equal(new[] { "6508\t明電舎", "6960\tフクダ電子" },
-				             board.listBox1.Items.Cast<string>().Select(line => string.Join("\t", line.Split('\t').Take(2))));
-				board.listBox1.SelectedIndex = 1;
+				             board.lstboxCodeSearch.Items.Cast<string>().Select(line => string.Join("\t", line.Split('\t').Take(2))));
+				board.lstboxCodeSearch.SelectedIndex = 1;
 				Assert.Empty(Ui.Messages(Ui.Get<Button>(form, "btnConfirmSearch").PerformClick));
 				board.Close();
 				Assert.Equal("6960", Ui.Get<ComboBox>(form, "cmbCode").Text);
@@ -42,7 +42,7 @@ namespace WebGraph.Tests
 			Ui.Run(form =>
 			{
 				SearchBoardForm board = OpenBoard(form, "トヨタ");
-				Assert.Single(board.listBox1.Items);
+				Assert.Single(board.lstboxCodeSearch.Items);
 				Assert.Equal(new[] { "選択されていません" }, Ui.Messages(Ui.Get<Button>(form, "btnConfirmSearch").PerformClick));
 				board.Close();
 			});

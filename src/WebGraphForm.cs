@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Collections;
 using System.Collections.Generic;
@@ -767,10 +766,9 @@ return;
 			string endD = endDateDay[1];
 			string endY = endDateDay[2];
 			TimeSpan interval = dtpDateTo.Value - dtpDateTo.Value.AddDays(addDay);
-			int spanDays = interval.Days;
 			// For 500 rows this gives 851. It only bounds the row loop, which normally ends at the
 			// closing table tag.
-			spanDays = spanDays + 1;
+			int spanDays = interval.Days + 1;
 
 			this.Cursor = Cursors.WaitCursor;			
 				try
@@ -999,8 +997,7 @@ st.Close();
 			string endY = endDateDay[2];
 			TimeSpan interval 
 				= dtpDateTo.Value - dtpDateTo.Value.AddDays(addDay);
-			int spanDays = interval.Days;
-			spanDays = spanDays + 1;
+			int spanDays = interval.Days + 1;
 
 			this.Cursor = Cursors.WaitCursor;
 			
